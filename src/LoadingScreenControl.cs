@@ -33,8 +33,8 @@ public class LoadingScreenControl : MonoBehaviour
             // matches that state.
             if (async.progress == 0.9f)
             {
-                // The slider is set to 0.2 just before the new scene activates.
-                slider.value = 0.2f;
+                // Loading is complete here, so the bar is full just before the new scene activates.
+                slider.value = 1f;
                 async.allowSceneActivation = true;
             }
             yield return null;
