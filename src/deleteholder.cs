@@ -7,6 +7,11 @@ public class deleteholder : MonoBehaviour
     public string value;
     public Text value1;
     public string value11;
+
+    void Start ()
+    {
+        data.text = PlayerPrefs.GetString("val" + value1.text);
+    }
 	
 	// Update is called once per frame
 	void Update ()
