@@ -24,9 +24,9 @@ namespace UnityEngine
     {
         readonly List<Component> components = new List<Component>();
         internal readonly List<GameObject> children = new List<GameObject>();
+        readonly GameObject parent;
         bool destroyed;
 
-        public GameObject parent { get; }
         public bool activeSelf { get; private set; } = true;
         public Transform transform { get; }
 
@@ -247,9 +247,9 @@ namespace UnityEngine
         public static event Action<string> sceneLoaded;
 
         /// <summary>The shown scene's objects, each followed by its children.</summary>
-        public static IEnumerable<GameObject> objects => roots.ToList().SelectMany(Tree);
+        public static IEnumerable<GameObject> objects => roots.SelectMany(Tree);
 
-        static IEnumerable<GameObject> Tree(GameObject go) => go.children.ToList().SelectMany(Tree).Prepend(go);
+        static IEnumerable<GameObject> Tree(GameObject go) => go.children.SelectMany(Tree).Prepend(go);
 
         /// <summary>Takes effect at the start of the next frame.</summary>
         internal static void Load(int index)
