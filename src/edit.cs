@@ -25,8 +25,8 @@ public class edit : MonoBehaviour
         // stops being overwritten.
         if (!onoff)
         {
-            data11.GetComponent<InputField>().text = PlayerPrefs.GetString("val"+value11);
-            data111.GetComponent<InputField>().text = PlayerPrefs.GetString("des"+value11);
+            data11.text = PlayerPrefs.GetString("val"+value11);
+            data111.text = PlayerPrefs.GetString("des"+value11);
         }
         if (Input.GetMouseButtonDown(0))
         {
