@@ -47,6 +47,7 @@ public class HighscoreWTimerQuiz : MonoBehaviour
         nameText.text = string.Empty;
         scoreText.text = string.Empty;
         rankText.text = string.Empty;
+        timerText.text = string.Empty;
 
         for (int i = 0; i < records.Count; i++)
         {
